@@ -589,6 +589,11 @@ public class GameUi : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
+		if(toShowLevelFailDialogue.hitPoints <= 0)
+		{
+			ShowLevelFail();
+		}
+		
 		// While the fail dialogue is up, Escape is ignored, so pausing cannot hide the fail screen
 		// or restart time.
 		if(levelFailDialogue.activeSelf)

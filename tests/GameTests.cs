@@ -79,6 +79,17 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void APlayerAtZeroHitPointsFailsTheLevelOnceAndEscapeIsIgnored () {
+		Dictionary<string, string> state = Run("level 2", "hp 0", "frame 5");
+		Assert.Equal("LevelFail", state["dialogues"]);
+		Assert.Equal("0", state["timeScale"]);
+		Assert.Equal("off", state["controls"]);
+		Assert.Equal("off", state["joystick"]);
+		Assert.Equal("1", state["interstitials"]);
+		Assert.Equal("LevelFail", Run("escape")["dialogues"]);
+	}
+
+	[Fact]
 	public void TheMenuButtonLoadsSceneZero () {
 		Dictionary<string, string> state = Run("level 4", "escape", "click MenuButton");
 		Assert.Equal("0", state["scene"]);
