@@ -248,6 +248,8 @@ public class LookAtTargetController : MonoBehaviour {
 				tarObj = Target[5];
 			}else if(Target[6] !=null) {
 				tarObj = Target[6];
+			}else if(Target[7] !=null) {
+				tarObj = Target[7];
 			}
 			
 		} else if(MainMenuScript.levelSelected == 9) {

@@ -151,6 +151,12 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void OnLevelEightTheCameraTurnsToTheEighthTarget () {
+		Run("level 8", "destroy 0", "destroy 1", "destroy 2", "destroy 3", "destroy 4", "destroy 5", "destroy 6");
+		Assert.Equal("120.0,0.0", Run("frame 240")["camera"]);
+	}
+
+	[Fact]
 	public void TheCameraStopsWhenAllTargetsAreGone () {
 		string camera = Run("level 1", "frame 120", "destroy 0", "destroy 1", "destroy 2", "destroy 3")["camera"];
 		Assert.Equal(camera, Run("frame 120")["camera"]);
