@@ -34,10 +34,10 @@ public class LookAtTargetController : MonoBehaviour {
 	// Children are copied in child order, which sets the order in which LateUpdate faces the
 	// targets.
 	if(MainMenuScript.levelSelected == 1) {
-		Target[0] = LevelsTargets[0].transform.GetChild(0).transform;
-		Target[1] = LevelsTargets[0].transform.GetChild(1).transform;
-		Target[2] = LevelsTargets[0].transform.GetChild(2).transform;
-		Target[3] = LevelsTargets[0].transform.GetChild(3).transform;
+		Target[0] = LevelsTargets[0].transform.GetChild(0);
+		Target[1] = LevelsTargets[0].transform.GetChild(1);
+		Target[2] = LevelsTargets[0].transform.GetChild(2);
+		Target[3] = LevelsTargets[0].transform.GetChild(3);
 	} else if(MainMenuScript.levelSelected == 2) {
 			Target[0] = LevelsTargets[1].transform.GetChild(0);
 			Target[1] = LevelsTargets[1].transform.GetChild(1);
