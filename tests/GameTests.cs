@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The game's jobs, played through the example's scenes and frames as the README's commands play them.
+/// What the game does, played through the example's scenes and frames as the README's commands play them.
 /// </summary>
 public class GameTests {
 
